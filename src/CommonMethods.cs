@@ -1,11 +1,9 @@
 #region Using Directives
 using System;
-using Bralerio.Shared.CommonLibrary.Security;
 using System.Data;
 using System.Data.Common;
 using System.Data.OleDb;
 
-using QuickProgram;
 using System.Windows.Forms;
 #endregion
 

@@ -40,10 +40,10 @@ namespace CustomerDataUpdation
             this.rdbtnReligion = new System.Windows.Forms.RadioButton();
             this.rdbtnRelation = new System.Windows.Forms.RadioButton();
             this.rdbtnArea = new System.Windows.Forms.RadioButton();
-            this.ultraFilterArea = new Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
-            this.ultraFilterSubArea = new Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
+            this.ultraFilterArea = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
+            this.ultraFilterSubArea = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
             this.lblSubArea = new System.Windows.Forms.Label();
-            this.ultrFilterGroupCode = new Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
+            this.ultrFilterGroupCode = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
             this.TableLayoutPanelBottom = new System.Windows.Forms.TableLayoutPanel();
             this.grpUpdateArea = new System.Windows.Forms.GroupBox();
             this.chkOffice = new System.Windows.Forms.CheckBox();
@@ -242,7 +242,7 @@ namespace CustomerDataUpdation
             this.ultraFilterArea.SelectedGridColumns = null;
             this.ultraFilterArea.SelectedGridView = null;
             this.ultraFilterArea.Size = new System.Drawing.Size(165, 21);
-            this.ultraFilterArea.Style = Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
+            this.ultraFilterArea.Style = Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
             this.ultraFilterArea.TabIndex = 5;
             this.ultraFilterArea.Visible = false;
             this.ultraFilterArea.DataChanged += new System.EventHandler(this.ultraFilterArea_DataChanged);
@@ -265,7 +265,7 @@ namespace CustomerDataUpdation
             this.ultraFilterSubArea.SelectedGridColumns = null;
             this.ultraFilterSubArea.SelectedGridView = null;
             this.ultraFilterSubArea.Size = new System.Drawing.Size(211, 21);
-            this.ultraFilterSubArea.Style = Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
+            this.ultraFilterSubArea.Style = Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
             this.ultraFilterSubArea.TabIndex = 7;
             this.ultraFilterSubArea.Visible = false;
             this.ultraFilterSubArea.DataChanged += new System.EventHandler(this.ultraFilterSubArea_DataChanged);
@@ -302,7 +302,7 @@ namespace CustomerDataUpdation
             this.ultrFilterGroupCode.SelectedGridColumns = null;
             this.ultrFilterGroupCode.SelectedGridView = null;
             this.ultrFilterGroupCode.Size = new System.Drawing.Size(249, 21);
-            this.ultrFilterGroupCode.Style = Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
+            this.ultrFilterGroupCode.Style = Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
             this.ultrFilterGroupCode.TabIndex = 1;
             this.ultrFilterGroupCode.DataChanged += new System.EventHandler(this.ultrFilterGroupCode_DataChanged);
             // 
@@ -785,8 +785,8 @@ namespace CustomerDataUpdation
         private System.Windows.Forms.ComboBox cmbSubArea;
         private System.Windows.Forms.Button btnUpdate;
         private System.Windows.Forms.Button btnClose;
-        private Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultraFilterArea;
-        private Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultraFilterSubArea;
+        private Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultraFilterArea;
+        private Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultraFilterSubArea;
         private System.Windows.Forms.Label lblArea;
         private System.Windows.Forms.GroupBox grpInclude;
         private System.Windows.Forms.Label lblCity;
@@ -803,7 +803,7 @@ namespace CustomerDataUpdation
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelRowDetails;
         private System.Windows.Forms.Label lblRowCount;
         private System.Windows.Forms.Label lblGray;
-        private Datacomp.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultrFilterGroupCode;
+        private Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultrFilterGroupCode;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.DataGridView dgMainGrid;

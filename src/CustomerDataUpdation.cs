@@ -1641,7 +1641,7 @@ namespace CustomerDataUpdation
             OleDbDataReader reader = null;
             string sqlQuery = string.Empty;
             int lookUpID = 0;
-            Datacomp.Shared.Columns grpCol = null;
+            Bralerio.Shared.Columns grpCol = null;
             DataTable dtvalue = null;
             try
             {
@@ -1669,12 +1669,12 @@ namespace CustomerDataUpdation
                     dtvalue.Rows.Add(drow);
                 }            
 
-                grpCol = new Datacomp.Shared.Columns();
-                grpCol.Add(new Datacomp.Shared.Column("Select", "Select", 50, true));
+                grpCol = new Bralerio.Shared.Columns();
+                grpCol.Add(new Bralerio.Shared.Column("Select", "Select", 50, true));
                 // Width 0 keeps the index column in the data but hidden.
-                grpCol.Add(new Datacomp.Shared.Column("LookupID", "LookupID", 0, true));
-                grpCol.Add(new Datacomp.Shared.Column("LookUpCode", "Group Code", 70, false));
-                grpCol.Add(new Datacomp.Shared.Column("LookUpDescription", "Group Name", 150, false));
+                grpCol.Add(new Bralerio.Shared.Column("LookupID", "LookupID", 0, true));
+                grpCol.Add(new Bralerio.Shared.Column("LookUpCode", "Group Code", 70, false));
+                grpCol.Add(new Bralerio.Shared.Column("LookUpDescription", "Group Name", 150, false));
                 ultrFilterGroupCode.AvailableGridColumns = grpCol;
                 ultrFilterGroupCode.SelectedGridColumns = grpCol;
                 ultrFilterGroupCode.DisplayMember = "LookUpCode";
@@ -1923,7 +1923,7 @@ namespace CustomerDataUpdation
                     sqlQuery = "SELECT  m.GrouCode AS [GroupCode],m.ShorName AS [Member Name],m.AreaName1 AS [Residence AreaName],m.SubArea1 AS [Residence SubAreaName],m.City1 AS [Residence City], " +
                             "m.Pincode1 AS [Residence Pincode],v.StatName AS [Residence State],c.Description AS [Residence Country]," +
                             "m.AreaName2 AS [Office AreaName],m.SubArea2 AS [Office SubAreaName]," +
-                            "m.City2 AS [Office City], m.Pincode2 AS [Office Pincode],t.StatName AS [Office State],y.Description AS [Office Country],x.MembID" +
+                            "m.City2 AS [Office City], m.Pincode2 AS [Office Pincode],t.StatName AS [Office State],y.Description AS [Office Country],m.MembID" +
                             " FROM((((vwGrouAddrDetails AS m LEFT JOIN vwStates AS v ON v.StatID = m.StatID1) LEFT JOIN vwStates AS t ON t.StatID = m.StatID2)" +
                             " LEFT JOIN vwCountry AS c ON c.CounID = m.CounID1)LEFT JOIN vwCountry AS y ON y.CounID = m.CounID2)" +
                             " {0} ORDER BY GrouCode,m.MembInde";
@@ -1989,7 +1989,7 @@ namespace CustomerDataUpdation
             OleDbDataReader reader = null;
             string sqlQuery = string.Empty;
             int lookUpID = 0;
-            Datacomp.Shared.Columns areaCol = null;
+            Bralerio.Shared.Columns areaCol = null;
             DataTable dtvalue = null;
             DataTable dtvalue1 = null;
             try
@@ -2021,11 +2021,11 @@ namespace CustomerDataUpdation
                         dtvalue.Rows.Add(drow);
                     }
 
-                    areaCol = new Datacomp.Shared.Columns();
-                    areaCol.Add(new Datacomp.Shared.Column("Select", "Select", 50, true));
-                    areaCol.Add(new Datacomp.Shared.Column("LookupID", "LookupID", 0, true));
-                    areaCol.Add(new Datacomp.Shared.Column("LookUpCode", "AreaID", 50, true));
-                    areaCol.Add(new Datacomp.Shared.Column("LookUpDescription", "Area Name", 150, false));
+                    areaCol = new Bralerio.Shared.Columns();
+                    areaCol.Add(new Bralerio.Shared.Column("Select", "Select", 50, true));
+                    areaCol.Add(new Bralerio.Shared.Column("LookupID", "LookupID", 0, true));
+                    areaCol.Add(new Bralerio.Shared.Column("LookUpCode", "AreaID", 50, true));
+                    areaCol.Add(new Bralerio.Shared.Column("LookUpDescription", "Area Name", 150, false));
                     ultraFilterArea.AvailableGridColumns = areaCol;
                     ultraFilterArea.SelectedGridColumns = areaCol;
                     ultraFilterArea.DisplayMember = "LookUpDescription";
@@ -2060,7 +2060,7 @@ namespace CustomerDataUpdation
             OleDbConnection sqlConnection = null;
             OleDbDataAdapter sqlAdapter = null;
             int lookUpID = 0;
-            Datacomp.Shared.Columns subAreaCol = null;
+            Bralerio.Shared.Columns subAreaCol = null;
             DataTable dtvalue = null;
             DataTable dtSubAreaMast = null;
             DataTable dtAreaMast = null;
@@ -2123,11 +2123,11 @@ namespace CustomerDataUpdation
                         dtvalue.Rows.Add(drow);
                     }
 
-                    subAreaCol = new Datacomp.Shared.Columns();
-                    subAreaCol.Add(new Datacomp.Shared.Column("Select", "Select", 50, true));
-                    subAreaCol.Add(new Datacomp.Shared.Column("LookupID", "LookupID", 0, true));
-                    subAreaCol.Add(new Datacomp.Shared.Column("LookUpCode", "ID", 50, true));
-                    subAreaCol.Add(new Datacomp.Shared.Column("LookUpDescription", "SubArea Name", 150, false));
+                    subAreaCol = new Bralerio.Shared.Columns();
+                    subAreaCol.Add(new Bralerio.Shared.Column("Select", "Select", 50, true));
+                    subAreaCol.Add(new Bralerio.Shared.Column("LookupID", "LookupID", 0, true));
+                    subAreaCol.Add(new Bralerio.Shared.Column("LookUpCode", "ID", 50, true));
+                    subAreaCol.Add(new Bralerio.Shared.Column("LookUpDescription", "SubArea Name", 150, false));
                     ultraFilterSubArea.AvailableGridColumns = subAreaCol;
                     ultraFilterSubArea.SelectedGridColumns = subAreaCol;
                     ultraFilterSubArea.DisplayMember = "LookUpDescription";
