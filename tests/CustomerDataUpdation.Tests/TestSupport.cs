@@ -127,6 +127,9 @@ INSERT INTO Tel VALUES ('G001', '9000000001', 'ramesh@mail.com'), ('G002', '9000
                 {
                     form.Dispose();
                 }
+                // Drops the quit message that Application.Exit leaves, which would end the next
+                // test's first modal loop at once.
+                Application.DoEvents();
                 done.Set();
             });
             done.WaitOne();
