@@ -207,8 +207,8 @@ namespace CustomerDataUpdation
 
         /// <summary>
         /// Saves the checked rows for the active mode. In Other mode, rows with a PAN or Aadhaar
-        /// are first shown in CustPopup. Confirming it reloads the grid data and skips the "no rows
-        /// selected" check. Columns are hidden during the save; CheckValidation restores them on
+        /// are first shown in CustPopup. Confirming it skips the "no rows selected" check.
+        /// Columns are hidden during the save; CheckValidation restores them on
         /// failure, and FillGridView rebuilds the grid after.
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
@@ -228,7 +228,6 @@ namespace CustomerDataUpdation
                         DialogResult Extradata = ObjPopup.ShowDialog();
                         if (Extradata == DialogResult.OK)
                         {
-                            GetGridData();
                             checkDupPanOrAadhar = true;
                         }
                     }
@@ -1788,7 +1787,7 @@ namespace CustomerDataUpdation
 
         /// <summary>
         /// Loads the rows for the current mode into dtGridData. It is called from
-        /// backgroundWorker2, and once directly after the popup in btnUpdate_Click. The table must
+        /// backgroundWorker2. The table must
         /// be replaced, not filled twice: FillGridView creates a fresh dtGridData before each call.
         /// </summary>
         private void GetGridData()

@@ -182,9 +182,9 @@ namespace CustomerDataUpdation.Tests
         }
 
         [Fact]
-        public void DuplicatePanShowsThePopupWithTheOtherMemberBeforeTheUpdate()
+        public void DuplicatePanShowsThePopupWithTheOtherMemberAndOkWritesTheEdit()
         {
-            using (new TestDatabase())
+            using (TestDatabase db = new TestDatabase())
             {
                 DataGridView listed = null;
                 Ui ui = Ui.Run(u =>
@@ -203,6 +203,7 @@ namespace CustomerDataUpdation.Tests
                 });
                 Assert.Equal(1, listed.Rows.Count);
                 Assert.Equal(new[] { "Data Updated Successfully." }, ui.Messages);
+                Assert.Equal("PQRST6789Z", db.Scalar("SELECT PAN FROM UCGrouDeta WHERE MembID = 2"));
             }
         }
 
