@@ -136,7 +136,7 @@ namespace CustomerDataUpdation.Tests
         }
 
         [Fact]
-        public void OtherModeWritesMemberTelAndAadhaarRows()
+        public void OtherModeWritesMemberTelAndAadhaarRowsWithNoPopupForAnUnheldPan()
         {
             using (TestDatabase db = new TestDatabase())
             {
@@ -150,11 +150,14 @@ namespace CustomerDataUpdation.Tests
                     screen.Edit(1, "AdhaarCardNo", "777788889999");
                     screen.Edit(1, "FName", "Hari");
                     screen.Edit(1, "DOB Record", new DateTime(1975, 10, 20));
+                    screen.Edit(1, "PAN", "LMNOP1111Q");
+                    u.OnDialog = popup => { throw new InvalidOperationException("popup shown"); };
                     screen.PressUpdate();
                 });
                 Assert.Equal(new[] { "Data Updated Successfully." }, ui.Messages);
                 Assert.Equal("9111111111 sita@work.com 1975-10-20 00:00:00",
                     db.Scalar("SELECT BusiMobi || ' ' || BusiEmai || ' ' || BirtDate FROM UCGrouDeta WHERE MembID = 2"));
+                Assert.Equal("LMNOP1111Q", db.Scalar("SELECT PAN FROM UCGrouDeta WHERE MembID = 2"));
                 Assert.Equal("777788889999 Hari", db.Scalar("SELECT AdhaarCardNo || ' ' || FName FROM ULGrouDeta WHERE MembID = 2"));
                 Assert.Equal("9000000002", db.Scalar("SELECT PAGER_NO FROM Tel WHERE FAMILYCODE = 'G001'"));
             }
@@ -204,25 +207,6 @@ namespace CustomerDataUpdation.Tests
                 Assert.Equal(1, listed.Rows.Count);
                 Assert.Equal(new[] { "Data Updated Successfully." }, ui.Messages);
                 Assert.Equal("PQRST6789Z", db.Scalar("SELECT PAN FROM UCGrouDeta WHERE MembID = 2"));
-            }
-        }
-
-        [Fact]
-        public void NoDuplicateMeansNoPopup()
-        {
-            using (TestDatabase db = new TestDatabase())
-            {
-                Ui ui = Ui.Run(u =>
-                {
-                    Screen1 screen = new Screen1();
-                    screen.Start();
-                    screen.Check("rdbtnOther");
-                    screen.Edit(1, "PAN", "LMNOP1111Q");
-                    u.OnDialog = popup => { throw new InvalidOperationException("popup shown"); };
-                    screen.PressUpdate();
-                });
-                Assert.Equal(new[] { "Data Updated Successfully." }, ui.Messages);
-                Assert.Equal("LMNOP1111Q", db.Scalar("SELECT PAN FROM UCGrouDeta WHERE MembID = 2"));
             }
         }
 
