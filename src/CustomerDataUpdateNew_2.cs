@@ -226,9 +226,9 @@ namespace CustomerDataUpdation
                             oCmd.Dispose();
                             dr.Read();
                             // An empty result makes Read return false, so reading the column
-                            // throws. The reader stays open on oConn while later commands run on
-                            // the same connection.
+                            // throws. The reader is closed before later commands run on oConn.
                             Int32.TryParse(dr["SubAreaID"].ToString(), out intSubAreaID);
+                            dr.Close();
                             foreach (DataGridViewRow dgr in dgMainGrid.Rows)
                             {
                                 DataGridViewCheckBoxCell chk = dgr.Cells["ChkSelect"] as DataGridViewCheckBoxCell;
@@ -237,7 +237,7 @@ namespace CustomerDataUpdation
                                     // The group id comes from dtGrpCode, which was loaded once at
                                     // form load. A group code added in the database after that is
                                     // not found, and foundRow[0] then throws.
-                                    foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value + "'");
+                                    foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                                     Int32.TryParse(foundRow[0]["GrouID"].ToString(), out intGrouID);
                                     // A member is found by full name within the group, with no
                                     // key. If two members in one group share a name, ExecuteScalar
@@ -310,7 +310,7 @@ namespace CustomerDataUpdation
                                     // never looked up in vwRelations.
                                     intRelaID = 1;
                                 }
-                                foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value + "'");
+                                foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                                 Int32.TryParse(foundRow[0]["GrouID"].ToString(), out intGrouID);
                                 sSql = "SELECT MembID FROM UCGrouDeta WHERE fullname='" +
                                             dgr.Cells["Member Name"].Value.ToString().Replace("'", "''") + "' AND GrouID=" + intGrouID.ToString();
@@ -346,7 +346,7 @@ namespace CustomerDataUpdation
                             DataGridViewCheckBoxCell chk = dgr.Cells["ChkSelect"] as DataGridViewCheckBoxCell;
                             if (Convert.ToBoolean(chk.Value))
                             {
-                                foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value + "'");
+                                foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                                 Int32.TryParse(foundRow[0]["GrouID"].ToString(), out intGrouID);
                                 sSql = "SELECT MembID FROM UCGrouDeta WHERE fullname='" +
                                             dgr.Cells["Member Name"].Value.ToString().Replace("'", "''") + "' AND GrouID=" + intGrouID.ToString();
@@ -378,7 +378,7 @@ namespace CustomerDataUpdation
                         DataGridViewCheckBoxCell chk = dgr.Cells["ChkSelect"] as DataGridViewCheckBoxCell;
                         if (Convert.ToBoolean(chk.Value))
                         {
-                            foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value + "'");
+                            foundRow = dtGrpCode.Select("GrouCode='" + dgr.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                             Int32.TryParse(foundRow[0]["GrouID"].ToString(), out intGrouID);
                             sSql = "SELECT Birtdate FROM UCGrouDeta WHERE fullname='" +
                                         dgr.Cells["Member Name"].Value.ToString().Replace("'", "''") + "' AND GrouID=" + intGrouID.ToString();
@@ -387,10 +387,8 @@ namespace CustomerDataUpdation
                             oCmd.Dispose();
                             DateTime.TryParse(sThisData, out dtThis);
                             // A stored value that parses to 30/12/1899 is treated as no birthdate,
-                            // which skips the six-month check below. The string comparison only
-                            // matches when the current culture's short date pattern prints
-                            // day/month/year with two-digit day and month.
-                            if (dtThis.ToShortDateString() == "30/12/1899")
+                            // which skips the six-month check below.
+                            if (dtThis == new DateTime(1899, 12, 30))
                             {
                                 dtThis = DateTime.MinValue;
                             }
@@ -424,7 +422,7 @@ namespace CustomerDataUpdation
                             DateTime.TryParse(sThisData, out dtThis);
                             // This is the same no-date rule as for the record birthdate, applied
                             // to the BirtDateGree column.
-                            if (dtThis.ToShortDateString() == "30/12/1899")
+                            if (dtThis == new DateTime(1899, 12, 30))
                             {
                                 dtThis = DateTime.MinValue;
                             }
@@ -799,6 +797,12 @@ namespace CustomerDataUpdation
 
             try
             {
+                // With "-select-" chosen there is no query to run, and the grid keeps whatever it
+                // showed before.
+                if (cmbUpdateFields.SelectedItem.ToString() == "-select-")
+                {
+                    return;
+                }
                 oConn1 = dbCon.CreateConnection();
                 oConn1.Open();
                 oCmd1 = new OleDbCommand();
@@ -1273,7 +1277,7 @@ namespace CustomerDataUpdation
                     {
                         if (dgMainGrid.CurrentCell.Value.ToString() != string.Empty)
                         {
-                            Regex rx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                            Regex rx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                             Match match = rx.Match(dgMainGrid.CurrentRow.Cells["Personal Email"].Value.ToString());
                             if (!match.Success)
                             {
@@ -1287,7 +1291,7 @@ namespace CustomerDataUpdation
                     {
                         if (dgMainGrid.CurrentCell.Value.ToString() != string.Empty)
                         {
-                            Regex rx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                            Regex rx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                             Match match = rx.Match(dgMainGrid.CurrentRow.Cells["Office Email"].Value.ToString());
                             if (!match.Success)
                             {

@@ -75,7 +75,7 @@ namespace CustomerDataUpdation
 
         /// <summary>
         /// Sets the bottom panel's row heights for the current mode. The second and third arguments
-        /// are both applied to grpInclude; the last one sizes the bottom row of the main layout.
+        /// size grpUpdateArea and grpInclude; the last one sizes the bottom row of the main layout.
         /// </summary>
         private void SetBottomTableLayoutStyle(int rowHeight, int grpUpdateHeight, int grpIncludeHeight, int mainTableHeight)
         {
@@ -84,7 +84,7 @@ namespace CustomerDataUpdation
 
                 TableLayoutPanelBottom.RowStyles[0].Height = 0;
                 grpInclude.Height = grpIncludeHeight;
-                grpInclude.Height = grpUpdateHeight;
+                grpUpdateArea.Height = grpUpdateHeight;
                 MainTableLayout.RowStyles[MainTableLayout.GetRow(TableLayoutPanelBottom)].Height = mainTableHeight;
             }
             catch (Exception ex)
@@ -161,11 +161,11 @@ namespace CustomerDataUpdation
             DataRow DR = null;
             foreach (DataGridViewRow dr in dgMainGrid.Rows)
             {
-                dr.Cells["PAN"].Value.ToString().Replace(" ", string.Empty);
-                dr.Cells["AdhaarCardNo"].Value.ToString().Replace(" ", string.Empty);                
+                string pan = dr.Cells["PAN"].Value.ToString().Replace(" ", string.Empty);
+                string aadhar = dr.Cells["AdhaarCardNo"].Value.ToString().Replace(" ", string.Empty);                
                 if (Convert.ToBoolean(dr.Cells["ChkSelect"].Value))
                 {
-                    if (dr.Cells["PAN"].Value.ToString() != string.Empty || dr.Cells["AdhaarCardNo"].Value.ToString() != string.Empty)
+                    if (pan != string.Empty || aadhar != string.Empty)
                     {
                         DR = dtCus.NewRow();
                         DR["GroupCode"] = dr.Cells["GroupCode"].Value;
@@ -279,7 +279,8 @@ namespace CustomerDataUpdation
                     // disposes the form.
                     loadingForm.ShowDialog();
                     FillGridView();
-                    // failCount is raised by UpdateDetails when no address type is ticked, so the
+                    // failCount is raised by UpdateDetails when no address type is ticked, and by
+                    // backgroundWorker1_RunWorkerCompleted when UpdateDetails fails, so the
                     // success message is skipped then.
                     if (failCount == 0)
                     {
@@ -378,6 +379,7 @@ namespace CustomerDataUpdation
                             // TryParse leaves AreaID at 0 if the value is not a number. The next
                             // query then finds no sub-area for that area.
                             int.TryParse(reader["AreaID"].ToString(), out AreaID);
+                            reader.Close();
 
                             // AreaID is an integer produced by TryParse, so it is inserted as
                             // literal text. The sub-area name stays a parameter. Sub-area names
@@ -389,6 +391,7 @@ namespace CustomerDataUpdation
                             sqlCommand.Dispose();
                             reader.Read();
                             int.TryParse(reader["SubAreaID"].ToString(), out SubAreaID);
+                            reader.Close();
 
 
                             // The state and country labels come from
@@ -435,7 +438,7 @@ namespace CustomerDataUpdation
                                     // dtGrpCode maps a group code to its GrouID. It is loaded once
                                     // in SetGroupCodeFilter. A code missing from it leaves
                                     // drUpdate empty, and indexing [0] throws.
-                                    drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value + "'");
+                                    drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                                     int.TryParse(drUpdate[0]["GrouID"].ToString(), out GroupID);
                                     int.TryParse(row.Cells["MembID"].Value.ToString(), out MembID);
                                     sqlQuery = "SELECT ResiAddrID,OffiAddrID FROM UCGrouDeta WHERE MembID=" + MembID.ToString() + " AND GrouID=" + GroupID.ToString();
@@ -543,7 +546,7 @@ namespace CustomerDataUpdation
                             { RelaID = 1; }
                             // GroupID is looked up here but not passed to SpUpdateRelations. That
                             // procedure is keyed by MembID only.
-                            drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value + "'");
+                            drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                             int.TryParse(drUpdate[0]["GrouID"].ToString(), out GroupID);
 
                             int.TryParse(row.Cells["MembID"].Value.ToString(), out MembID);
@@ -587,7 +590,7 @@ namespace CustomerDataUpdation
                             LangID = Convert.ToInt32(sqlCommand.ExecuteScalar());
                             sqlCommand.Dispose();
 
-                            drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value + "'");
+                            drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                             int.TryParse(drUpdate[0]["GrouID"].ToString(), out GroupID);
 
                             int.TryParse(row.Cells["MembID"].Value.ToString(), out MembID);
@@ -619,7 +622,7 @@ namespace CustomerDataUpdation
                         DataGridViewCheckBoxCell chk = row.Cells["ChkSelect"] as DataGridViewCheckBoxCell;
                         if (Convert.ToBoolean(chk.Value))
                         {
-                            drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value + "'");
+                            drUpdate = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                             int.TryParse(drUpdate[0]["GrouID"].ToString(), out GroupID);
 
                             int.TryParse(row.Cells["MembID"].Value.ToString(), out MembID);
@@ -721,7 +724,7 @@ namespace CustomerDataUpdation
             finally
             {
                 // The connection is closed on both success and failure. Commands are disposed
-                // along the way, but readers are left for the connection close to end.
+                // and readers closed along the way.
                 if (sqlConnection != null)
                     sqlConnection.Close();
                 sqlConnection = null;
@@ -826,7 +829,7 @@ namespace CustomerDataUpdation
                             {
                                 // A group code with no row in dtGrpCode leaves dr empty, and dr[0]
                                 // throws.
-                                dr = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value + "'");
+                                dr = dtGrpCode.Select("GrouCode='" + row.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                                 int.TryParse(row.Cells["MembID"].Value.ToString(), out MembID);
                                 int.TryParse(dr[0]["GrouID"].ToString(), out GrouID);
                                 sqlQuery = "SELECT Birtdate FROM UCGrouDeta WHERE MembID=" + MembID.ToString() + " AND GrouID=" + GrouID.ToString();
@@ -835,10 +838,8 @@ namespace CustomerDataUpdation
                                 sqlCommand.Dispose();
                                 DateTime.TryParse(perDOB, out DateofBirth);
                                 // A zero date read from the database is treated as "no birth
-                                // date". The 6-month check is then skipped. The comparison uses
-                                // ToShortDateString, so it matches only under a day/month/year
-                                // culture.
-                                if (DateofBirth.ToShortDateString()== "30/12/1899")
+                                // date". The 6-month check is then skipped.
+                                if (DateofBirth == new DateTime(1899, 12, 30))
                                 {
                                     DateofBirth = DateTime.MinValue;
                                 }
@@ -866,7 +867,7 @@ namespace CustomerDataUpdation
                                 perDOB = Convert.ToString(sqlCommand.ExecuteScalar());
                                 sqlCommand.Dispose();
                                 DateTime.TryParse(perDOB, out DateofBirth);
-                                if (DateofBirth.ToShortDateString() == "30/12/1899")
+                                if (DateofBirth == new DateTime(1899, 12, 30))
                                 {
                                     DateofBirth = DateTime.MinValue;
                                 }
@@ -1151,7 +1152,7 @@ namespace CustomerDataUpdation
                     // Marks group heads (MembInde=1 rows in dtGrpHead) by member name and group
                     // code. Quotes in the name are doubled so the DataTable filter expression
                     // stays valid.
-                    DataRow[] RowGr = dtGrpHead.Select("ShorName='" + row.Cells["Member Name"].Value.ToString().Replace("'", "''") + "' AND GrouCode='" + row.Cells["GroupCode"].Value.ToString() + "'");
+                    DataRow[] RowGr = dtGrpHead.Select("ShorName='" + row.Cells["Member Name"].Value.ToString().Replace("'", "''") + "' AND GrouCode='" + row.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                     if (RowGr.Length > 0)
                     {
                         // In Relation mode, group-head rows are greyed. HeaderCheckBoxClick also
@@ -1373,7 +1374,7 @@ namespace CustomerDataUpdation
                 IsHeaderChkSelectClicked = true;
                 foreach (DataGridViewRow dr in dgMainGrid.Rows)
                 {
-                    DataRow[] RowGr = dtGrpHead.Select("ShorName='" + dr.Cells["Member Name"].Value.ToString().Replace("'", "''") + "' AND GrouCode='" + dr.Cells["GroupCode"].Value.ToString() + "'");
+                    DataRow[] RowGr = dtGrpHead.Select("ShorName='" + dr.Cells["Member Name"].Value.ToString().Replace("'", "''") + "' AND GrouCode='" + dr.Cells["GroupCode"].Value.ToString().Replace("'", "''") + "'");
                     if (RowGr.Length > 0)
                     {
                         if (rdbtnRelation.Checked == true)
@@ -2150,8 +2151,8 @@ namespace CustomerDataUpdation
         }
 
         /// <summary>
-        /// Fills the target-area combo. It appends to the combo's items without clearing them
-        /// first.
+        /// Fills the target-area combo. Its old items are cleared first, so switching modes and
+        /// back to Area does not list them twice.
         /// </summary>
         private void FillUpdateCombo()
         {
@@ -2168,6 +2169,7 @@ namespace CustomerDataUpdation
                 reader = sqlCommand.ExecuteReader();
 
                 lblSelectArea.Text = "Select Area";
+                cmbArea.Items.Clear();
                 cmbArea.Items.Add("-Select-");
                 while (reader.Read())
                 {
@@ -2459,9 +2461,9 @@ namespace CustomerDataUpdation
                     {
                         System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("#D7FFE0");
                         dgMainGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = color;
-                        // CurrentRow is assumed to be the row being edited. CellValueChanged fires
-                        // for the current cell's row.
-                        dgMainGrid.CurrentRow.Cells["ChkSelect"].Value = true;
+                        // The changed row is ticked. It need not be the current row: the header SMS
+                        // boxes change every row at once.
+                        dgMainGrid.Rows[e.RowIndex].Cells["ChkSelect"].Value = true;
                         SetSelectedRowCount();
                     }
                 }
@@ -2606,8 +2608,9 @@ namespace CustomerDataUpdation
                     if ((dgMainGrid.Columns[dgMainGrid.CurrentCell.ColumnIndex].Name == "Mobile1") || (dgMainGrid.Columns[dgMainGrid.CurrentCell.ColumnIndex].Name == "Mobile2") ||
                         dgMainGrid.Columns[dgMainGrid.CurrentCell.ColumnIndex].Name == "AdhaarCardNo")
                     {
-                        // The grid reuses its editing control, so this KeyPress handler is added
-                        // again each time such a cell enters edit mode.
+                        // The grid reuses its editing control, so the handler is removed before it is
+                        // added, and runs once per key.
+                        e.Control.KeyPress -= new KeyPressEventHandler(Control_KeyPress);
                         e.Control.KeyPress += new KeyPressEventHandler(Control_KeyPress);
                     }
                 }
@@ -2758,7 +2761,7 @@ namespace CustomerDataUpdation
                         dgMainGrid.EndEdit();
                         if (dgMainGrid.CurrentCell.EditedFormattedValue.ToString() != string.Empty)
                         {
-                            Regex reg = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                            Regex reg = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                             Match match = reg.Match(dgMainGrid.CurrentRow.Cells["Email To"].EditedFormattedValue.ToString());
                             if (!match.Success)
                             {
@@ -2774,7 +2777,7 @@ namespace CustomerDataUpdation
                         dgMainGrid.EndEdit();
                         if (dgMainGrid.CurrentCell.EditedFormattedValue.ToString() != string.Empty)
                         {
-                            Regex reg = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                            Regex reg = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                             Match match = reg.Match(dgMainGrid.CurrentRow.Cells["Email CC"].EditedFormattedValue.ToString());
                             if (!match.Success)
                             {
@@ -2939,10 +2942,16 @@ namespace CustomerDataUpdation
 
         /// <summary>
         /// Disposing the loading form closes the modal dialog. This returns control to the handler
-        /// that called ShowDialog.
+        /// that called ShowDialog. An exception thrown by UpdateDetails arrives here as e.Error; it
+        /// is shown and counted in failCount before the form closes.
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                failCount++;
+                System.Windows.Forms.MessageBox.Show(e.Error.Message, "Customer Data Update", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            }
             loadingForm.Dispose();
         }
 

@@ -458,7 +458,7 @@ namespace CustomerDataUpdation
             try
             {
                 inputStream = this.OpenFile(fileNameInput, FileMode.Open, FileAccess.Read);
-                outputStream = this.OpenFile(fileNameOutput, FileMode.OpenOrCreate, FileAccess.Write);
+                outputStream = this.OpenFile(fileNameOutput, FileMode.Create, FileAccess.Write);
                 msEncrypt = this.EncryptStream256(strKey, inputStream);
                 msEncrypt.WriteTo(outputStream);
             }
@@ -491,7 +491,7 @@ namespace CustomerDataUpdation
             try
             {
                 inputStream = this.OpenFile(fileNameInput, FileMode.Open, FileAccess.Read);
-                outputStream = this.OpenFile(fileNameOutput, FileMode.OpenOrCreate, FileAccess.Write);
+                outputStream = this.OpenFile(fileNameOutput, FileMode.Create, FileAccess.Write);
                 msDecrypt = this.DecryptStream256(strKey, inputStream);
                 msDecrypt.WriteTo(outputStream);
             }

@@ -79,8 +79,11 @@ namespace CustomerDataUpdation.Tests
         {
             using (TestDatabase db = new TestDatabase())
             {
+                db.Execute("UPDATE UCGrouDeta SET BirtDate = '1899-12-30 00:00:00' WHERE MembID = 3");
                 Ui ui = Ui.Run(u =>
                 {
+                    // A stored zero date is no birthdate, under a month/day/year culture too.
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                     Screen2 screen = new Screen2();
                     screen.Start();
                     screen.Choose("cmbUpdateFields", "Other");
@@ -88,7 +91,7 @@ namespace CustomerDataUpdation.Tests
                     screen.Grid.Rows[0].Cells["Personal Mobile"].Value = "9333333333";
                     screen.Grid.Rows[1].Cells["Office Mobile"].Value = "9444444444";
                     screen.Grid.Rows[1].Cells["Personal Email"].Value = "sita@mail.com";
-                    screen.Grid.Rows[2].Cells["ChkSelect"].Value = false;
+                    screen.Grid.Rows[2].Cells["Office Mobile"].Value = "9555555555";
                     screen.PressUpdate();
                 });
                 Assert.Equal(new[] { "Changed Birthdate difference should not be more/less than 6 months.", "Data Updated Successfully." }, ui.Messages);
@@ -96,6 +99,7 @@ namespace CustomerDataUpdation.Tests
                 Assert.Equal("9444444444 sita@mail.com", db.Scalar("SELECT BusiMobi || ' ' || PersEmai FROM UCGrouDeta WHERE MembID = 2"));
                 Assert.Equal("9000000002 sita@mail.com", db.Scalar("SELECT Mobi1 || ' ' || EmaiTo FROM UCGrouMast WHERE GrouCode = 'G001'"));
                 Assert.Equal("9000000002 sita@mail.com", db.Scalar("SELECT PAGER_NO || ' ' || EMAIL FROM Tel WHERE FAMILYCODE = 'G001'"));
+                Assert.Equal("9555555555", db.Scalar("SELECT BusiMobi FROM UCGrouDeta WHERE MembID = 3"));
             }
         }
 
@@ -118,6 +122,11 @@ namespace CustomerDataUpdation.Tests
                     filter.PerformClick();
                     Assert.Equal(0, screen.Grid.Rows.Count);
                     ui.OnDialog = Ui.TickFilterRows("LookUpDescription", "G001", "G002");
+                    filter.PerformClick();
+                    Assert.Equal(3, screen.Grid.Rows.Count);
+                    // With no update type there is no query: the grid keeps its rows.
+                    screen.Choose("cmbUpdateFields", "-select-");
+                    ui.OnDialog = Ui.TickFilterRows("LookUpDescription", "G002");
                     filter.PerformClick();
                     Assert.Equal(3, screen.Grid.Rows.Count);
                     CheckBox selectAll = Private.Get<CheckBox>(screen, "chkSelectAll");

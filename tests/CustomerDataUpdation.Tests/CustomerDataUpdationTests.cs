@@ -129,8 +129,14 @@ namespace CustomerDataUpdation.Tests
                     screen.PressUpdate();
                     screen.Edit(1, "cmbLanguage", "-select-");
                     screen.PressUpdate();
+                    // A database error while saving is shown, and success is not.
+                    db.Execute("CREATE TRIGGER NoWrite BEFORE UPDATE ON UCGrouDeta BEGIN SELECT RAISE(ABORT, 'write refused'); END");
+                    screen.Edit(1, "cmbLanguage", "Hindi");
+                    screen.PressUpdate();
                 });
-                Assert.Equal(new[] { "Data Updated Successfully.", "Please Select Language." }, ui.Messages);
+                Assert.Equal(3, ui.Messages.Count);
+                Assert.Equal(new[] { "Data Updated Successfully.", "Please Select Language." }, ui.Messages.GetRange(0, 2));
+                Assert.Contains("write refused", ui.Messages[2]);
                 Assert.Equal("2 2", db.Scalar("SELECT ReliCode || ' ' || LangCode FROM UCGrouDeta WHERE MembID = 2"));
             }
         }
@@ -168,8 +174,11 @@ namespace CustomerDataUpdation.Tests
         {
             using (TestDatabase db = new TestDatabase())
             {
+                db.Execute("UPDATE UCGrouDeta SET BirtDate = '1899-12-30 00:00:00' WHERE MembID = 3");
                 Ui ui = Ui.Run(u =>
                 {
+                    // A stored zero date is no birthdate, under a month/day/year culture too.
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                     Screen1 screen = new Screen1();
                     screen.Start();
                     screen.Check("rdbtnOther");
@@ -177,10 +186,13 @@ namespace CustomerDataUpdation.Tests
                     screen.PressUpdate();
                     screen.Edit(2, "DOB Record", DateTime.Today.AddDays(2));
                     screen.PressUpdate();
+                    screen.Edit(0, "ChkSelect", false);
+                    screen.Edit(2, "DOB Record", new DateTime(1980, 1, 1));
+                    screen.PressUpdate();
                 });
-                Assert.Equal(new[] { "Changed Birthdate difference should not be more/less than 6 months.", "DOB Record should not be greater than current date." }, ui.Messages);
+                Assert.Equal(new[] { "Changed Birthdate difference should not be more/less than 6 months.", "DOB Record should not be greater than current date.", "Data Updated Successfully." }, ui.Messages);
                 Assert.Equal("1970-05-10 00:00:00", db.Scalar("SELECT BirtDate || '' FROM UCGrouDeta WHERE MembID = 1"));
-                Assert.Equal(DBNull.Value, db.Scalar("SELECT BirtDate FROM UCGrouDeta WHERE MembID = 3"));
+                Assert.Equal("1980-01-01 00:00:00", db.Scalar("SELECT BirtDate || '' FROM UCGrouDeta WHERE MembID = 3"));
             }
         }
 
@@ -225,6 +237,11 @@ namespace CustomerDataUpdation.Tests
                     screen.Edit(2, "Mobile2", "9222222222");
                     Assert.Equal(true, screen.Grid.Rows[2].Cells["ChkSelect"].Value);
                     Assert.Equal("Selected Rows: 1/3", count.Text);
+                    // The SMS header box changes every row, and each changed row is ticked.
+                    CheckBox sms = Private.Get<CheckBox>(screen, "HeaderChkSMSPer");
+                    sms.Checked = true;
+                    Private.Call(screen, "HeaderChkSendSMSOnPers_MouseClick", sms, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Assert.Equal(true, screen.Grid.Rows[1].Cells["ChkSelect"].Value);
                     CheckBox header = Private.Get<CheckBox>(screen, "HeaderChkSelect");
                     header.Checked = true;
                     Private.Call(screen, "HeaderChkSelectAll_MouseClick", header, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));

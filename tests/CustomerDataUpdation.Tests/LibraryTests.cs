@@ -28,6 +28,9 @@ namespace CustomerDataUpdation.Tests
             {
                 string plain = Path.Combine(folder, "plain.txt"), encrypted = Path.Combine(folder, "plain.enc"), decrypted = Path.Combine(folder, "plain.out");
                 File.WriteAllText(plain, new string('x', 2500) + "end");
+                // Outputs left by an earlier, longer run are overwritten, not written over in part.
+                File.WriteAllText(encrypted, new string('o', 5000));
+                File.WriteAllText(decrypted, new string('o', 5000));
                 security.EncryptFile256("file key", plain, encrypted);
                 Assert.NotEqual(File.ReadAllBytes(plain), File.ReadAllBytes(encrypted));
                 security.DecryptFile256("file key", encrypted, decrypted);

@@ -111,6 +111,7 @@ INSERT INTO Tel VALUES ('G001', '9000000001', 'ramesh@mail.com'), ('G002', '9000
             ManualResetEvent done = new ManualResetEvent(false);
             Bodies.Add(() =>
             {
+                System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => ui.AnswerOpenDialogs();
                 timer.Start();
@@ -123,6 +124,7 @@ INSERT INTO Tel VALUES ('G001', '9000000001', 'ramesh@mail.com'), ('G002', '9000
                     error = ex;
                 }
                 timer.Dispose();
+                Thread.CurrentThread.CurrentCulture = culture;
                 foreach (Form form in new List<Form>(OpenForms()))
                 {
                     form.Dispose();
