@@ -30,7 +30,7 @@ namespace CustomerDataUpdation
             this.lblSubArea = new System.Windows.Forms.Label();
             this.cmbUpdateFields = new System.Windows.Forms.ComboBox();
             this.cmbSubArea = new System.Windows.Forms.ComboBox();
-            this.ultrFilterGroupCode = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
+            this.ultraFilterGroupCode = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
             this.chkSelectAll = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.dgMainGrid)).BeginInit();
             this.tableLayoutPanelBottom.SuspendLayout();
@@ -133,7 +133,7 @@ namespace CustomerDataUpdation
             this.tableLayoutPanelTop.Controls.Add(this.lblSubArea, 2, 1);
             this.tableLayoutPanelTop.Controls.Add(this.cmbUpdateFields, 1, 0);
             this.tableLayoutPanelTop.Controls.Add(this.cmbSubArea, 3, 1);
-            this.tableLayoutPanelTop.Controls.Add(this.ultrFilterGroupCode, 1, 2);
+            this.tableLayoutPanelTop.Controls.Add(this.ultraFilterGroupCode, 1, 2);
             this.tableLayoutPanelTop.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanelTop.Name = "tableLayoutPanelTop";
             this.tableLayoutPanelTop.RowCount = 3;
@@ -230,29 +230,29 @@ namespace CustomerDataUpdation
             this.cmbSubArea.TabIndex = 6;
             this.cmbSubArea.Visible = false;
             // 
-            // ultrFilterGroupCode
+            // ultraFilterGroupCode
             // 
-            this.ultrFilterGroupCode.AvailableGridCaption = "";
-            this.ultrFilterGroupCode.AvailableGridColumns = null;
-            this.ultrFilterGroupCode.BackColor = System.Drawing.SystemColors.Control;
-            this.tableLayoutPanelTop.SetColumnSpan(this.ultrFilterGroupCode, 2);
-            this.ultrFilterGroupCode.Cursor = System.Windows.Forms.Cursors.SizeAll;
-            this.ultrFilterGroupCode.DisplayMember = null;
-            this.ultrFilterGroupCode.FilterDataSource = null;
-            this.ultrFilterGroupCode.FilteredColour = System.Drawing.Color.FromArgb(255, 255, 192);
-            this.ultrFilterGroupCode.FilterTitle = "";
-            this.ultrFilterGroupCode.FormCaption = "";
-            this.ultrFilterGroupCode.GridHeight = 260;
-            this.ultrFilterGroupCode.Location = new System.Drawing.Point(134, 61);
-            this.ultrFilterGroupCode.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
-            this.ultrFilterGroupCode.Name = "ultrFilterGroupCode";
-            this.ultrFilterGroupCode.SelectedGridCaption = "";
-            this.ultrFilterGroupCode.SelectedGridColumns = null;
-            this.ultrFilterGroupCode.SelectedGridView = null;
-            this.ultrFilterGroupCode.Size = new System.Drawing.Size(211, 21);
-            this.ultrFilterGroupCode.Style = (Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle)2;
-            this.ultrFilterGroupCode.TabIndex = 7;
-            this.ultrFilterGroupCode.DataChanged += new System.EventHandler(this.ultrFilterGroupCode_DataChanged);
+            this.ultraFilterGroupCode.AvailableGridCaption = "";
+            this.ultraFilterGroupCode.AvailableGridColumns = null;
+            this.ultraFilterGroupCode.BackColor = System.Drawing.SystemColors.Control;
+            this.tableLayoutPanelTop.SetColumnSpan(this.ultraFilterGroupCode, 2);
+            this.ultraFilterGroupCode.Cursor = System.Windows.Forms.Cursors.SizeAll;
+            this.ultraFilterGroupCode.DisplayMember = null;
+            this.ultraFilterGroupCode.FilterDataSource = null;
+            this.ultraFilterGroupCode.FilteredColour = System.Drawing.Color.FromArgb(255, 255, 192);
+            this.ultraFilterGroupCode.FilterTitle = "";
+            this.ultraFilterGroupCode.FormCaption = "";
+            this.ultraFilterGroupCode.GridHeight = 260;
+            this.ultraFilterGroupCode.Location = new System.Drawing.Point(134, 61);
+            this.ultraFilterGroupCode.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
+            this.ultraFilterGroupCode.Name = "ultraFilterGroupCode";
+            this.ultraFilterGroupCode.SelectedGridCaption = "";
+            this.ultraFilterGroupCode.SelectedGridColumns = null;
+            this.ultraFilterGroupCode.SelectedGridView = null;
+            this.ultraFilterGroupCode.Size = new System.Drawing.Size(211, 21);
+            this.ultraFilterGroupCode.Style = (Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle)2;
+            this.ultraFilterGroupCode.TabIndex = 7;
+            this.ultraFilterGroupCode.DataChanged += new System.EventHandler(this.ultraFilterGroupCode_DataChanged);
             // 
             // chkSelectAll
             // 

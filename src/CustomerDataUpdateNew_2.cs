@@ -30,7 +30,7 @@ namespace CustomerDataUpdation
         /// </summary>
         bool isDataSelected = true;
 
-        private Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultrFilterGroupCode;
+        private Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultraFilterGroupCode;
 
         public CustomerDataUpdateNew_2()
         {
@@ -1068,13 +1068,13 @@ namespace CustomerDataUpdation
                 cols.Add(new Bralerio.Shared.Column("LookupID", "LookupID", 0, true));
                 cols.Add(new Bralerio.Shared.Column("LookUpCode", "Initial", 50, false));
                 cols.Add(new Bralerio.Shared.Column("LookUpDescription", "Name", 150, false));
-                this.ultrFilterGroupCode.AvailableGridColumns = cols;
-                this.ultrFilterGroupCode.SelectedGridColumns = cols;
-                this.ultrFilterGroupCode.DisplayMember = "LookUpDescription";
-                this.ultrFilterGroupCode.AvailableGridWidth = 250;
-                this.ultrFilterGroupCode.SelectedGridWidth = 250;
-                this.ultrFilterGroupCode.FilterTitle = "Group Code";
-                this.ultrFilterGroupCode.FilterDataSource = dt;
+                this.ultraFilterGroupCode.AvailableGridColumns = cols;
+                this.ultraFilterGroupCode.SelectedGridColumns = cols;
+                this.ultraFilterGroupCode.DisplayMember = "LookUpDescription";
+                this.ultraFilterGroupCode.AvailableGridWidth = 250;
+                this.ultraFilterGroupCode.SelectedGridWidth = 250;
+                this.ultraFilterGroupCode.FilterTitle = "Group Code";
+                this.ultraFilterGroupCode.FilterDataSource = dt;
             }
             catch (Exception ex)
             {
@@ -1312,10 +1312,10 @@ namespace CustomerDataUpdation
 
         #region UltraFilterButtonView Events
 
-        private void ultrFilterGroupCode_DataChanged(object sender, EventArgs e)
+        private void ultraFilterGroupCode_DataChanged(object sender, EventArgs e)
         {
             dtDetails = new DataTable();
-            DataView dv = this.ultrFilterGroupCode.SelectedGridView;
+            DataView dv = this.ultraFilterGroupCode.SelectedGridView;
             // SelectedGridView is copied so that dtDetails holds the chosen codes independently of
             // the control. Its LookUpDescription column is what FillGridView reads.
             dtDetails = dv.ToTable();

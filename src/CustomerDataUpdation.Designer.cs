@@ -43,7 +43,7 @@ namespace CustomerDataUpdation
             this.ultraFilterArea = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
             this.ultraFilterSubArea = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
             this.lblSubArea = new System.Windows.Forms.Label();
-            this.ultrFilterGroupCode = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
+            this.ultraFilterGroupCode = new Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView();
             this.TableLayoutPanelBottom = new System.Windows.Forms.TableLayoutPanel();
             this.grpUpdateArea = new System.Windows.Forms.GroupBox();
             this.chkOffice = new System.Windows.Forms.CheckBox();
@@ -125,7 +125,7 @@ namespace CustomerDataUpdation
             this.tableLayoutPanelTop.Controls.Add(this.ultraFilterArea, 1, 2);
             this.tableLayoutPanelTop.Controls.Add(this.ultraFilterSubArea, 3, 2);
             this.tableLayoutPanelTop.Controls.Add(this.lblSubArea, 2, 2);
-            this.tableLayoutPanelTop.Controls.Add(this.ultrFilterGroupCode, 1, 0);
+            this.tableLayoutPanelTop.Controls.Add(this.ultraFilterGroupCode, 1, 0);
             this.tableLayoutPanelTop.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanelTop.Name = "tableLayoutPanelTop";
             this.tableLayoutPanelTop.RowCount = 3;
@@ -282,29 +282,29 @@ namespace CustomerDataUpdation
             this.lblSubArea.Text = "Select &Sub-Area";
             this.lblSubArea.Visible = false;
             // 
-            // ultrFilterGroupCode
+            // ultraFilterGroupCode
             // 
-            this.ultrFilterGroupCode.AvailableGridCaption = "";
-            this.ultrFilterGroupCode.AvailableGridColumns = null;
-            this.ultrFilterGroupCode.BackColor = System.Drawing.SystemColors.Control;
-            this.tableLayoutPanelTop.SetColumnSpan(this.ultrFilterGroupCode, 2);
-            this.ultrFilterGroupCode.Cursor = System.Windows.Forms.Cursors.SizeAll;
-            this.ultrFilterGroupCode.DisplayMember = null;
-            this.ultrFilterGroupCode.FilterDataSource = null;
-            this.ultrFilterGroupCode.FilteredColour = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.ultrFilterGroupCode.FilterTitle = "";
-            this.ultrFilterGroupCode.FormCaption = "";
-            this.ultrFilterGroupCode.GridHeight = 260;
-            this.ultrFilterGroupCode.Location = new System.Drawing.Point(94, 5);
-            this.ultrFilterGroupCode.Margin = new System.Windows.Forms.Padding(3, 5, 3, 3);
-            this.ultrFilterGroupCode.Name = "ultrFilterGroupCode";
-            this.ultrFilterGroupCode.SelectedGridCaption = "";
-            this.ultrFilterGroupCode.SelectedGridColumns = null;
-            this.ultrFilterGroupCode.SelectedGridView = null;
-            this.ultrFilterGroupCode.Size = new System.Drawing.Size(249, 21);
-            this.ultrFilterGroupCode.Style = Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
-            this.ultrFilterGroupCode.TabIndex = 1;
-            this.ultrFilterGroupCode.DataChanged += new System.EventHandler(this.ultrFilterGroupCode_DataChanged);
+            this.ultraFilterGroupCode.AvailableGridCaption = "";
+            this.ultraFilterGroupCode.AvailableGridColumns = null;
+            this.ultraFilterGroupCode.BackColor = System.Drawing.SystemColors.Control;
+            this.tableLayoutPanelTop.SetColumnSpan(this.ultraFilterGroupCode, 2);
+            this.ultraFilterGroupCode.Cursor = System.Windows.Forms.Cursors.SizeAll;
+            this.ultraFilterGroupCode.DisplayMember = null;
+            this.ultraFilterGroupCode.FilterDataSource = null;
+            this.ultraFilterGroupCode.FilteredColour = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.ultraFilterGroupCode.FilterTitle = "";
+            this.ultraFilterGroupCode.FormCaption = "";
+            this.ultraFilterGroupCode.GridHeight = 260;
+            this.ultraFilterGroupCode.Location = new System.Drawing.Point(94, 5);
+            this.ultraFilterGroupCode.Margin = new System.Windows.Forms.Padding(3, 5, 3, 3);
+            this.ultraFilterGroupCode.Name = "ultraFilterGroupCode";
+            this.ultraFilterGroupCode.SelectedGridCaption = "";
+            this.ultraFilterGroupCode.SelectedGridColumns = null;
+            this.ultraFilterGroupCode.SelectedGridView = null;
+            this.ultraFilterGroupCode.Size = new System.Drawing.Size(249, 21);
+            this.ultraFilterGroupCode.Style = Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView.ControlStyle.VisualStudio2005;
+            this.ultraFilterGroupCode.TabIndex = 1;
+            this.ultraFilterGroupCode.DataChanged += new System.EventHandler(this.ultraFilterGroupCode_DataChanged);
             // 
             // TableLayoutPanelBottom
             // 
@@ -803,7 +803,7 @@ namespace CustomerDataUpdation
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelRowDetails;
         private System.Windows.Forms.Label lblRowCount;
         private System.Windows.Forms.Label lblGray;
-        private Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultrFilterGroupCode;
+        private Bralerio.Windows.Forms.InfragisticsExtended.UltraFilterButtonView ultraFilterGroupCode;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.DataGridView dgMainGrid;

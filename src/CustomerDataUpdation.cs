@@ -1675,14 +1675,14 @@ namespace CustomerDataUpdation
                 grpCol.Add(new Bralerio.Shared.Column("LookupID", "LookupID", 0, true));
                 grpCol.Add(new Bralerio.Shared.Column("LookUpCode", "Group Code", 70, false));
                 grpCol.Add(new Bralerio.Shared.Column("LookUpDescription", "Group Name", 150, false));
-                ultrFilterGroupCode.AvailableGridColumns = grpCol;
-                ultrFilterGroupCode.SelectedGridColumns = grpCol;
-                ultrFilterGroupCode.DisplayMember = "LookUpCode";
-                ultrFilterGroupCode.AvailableGridWidth = 250;
-                ultrFilterGroupCode.SelectedGridWidth = 250;
-                ultrFilterGroupCode.GridHeight = 200;
-                ultrFilterGroupCode.FilterTitle = "Group Code";
-                ultrFilterGroupCode.FilterDataSource = dtvalue;
+                ultraFilterGroupCode.AvailableGridColumns = grpCol;
+                ultraFilterGroupCode.SelectedGridColumns = grpCol;
+                ultraFilterGroupCode.DisplayMember = "LookUpCode";
+                ultraFilterGroupCode.AvailableGridWidth = 250;
+                ultraFilterGroupCode.SelectedGridWidth = 250;
+                ultraFilterGroupCode.GridHeight = 200;
+                ultraFilterGroupCode.FilterTitle = "Group Code";
+                ultraFilterGroupCode.FilterDataSource = dtvalue;
 
                 sqlQuery = "SELECT m.GrouCode,d.ShorName FROM UCGrouDeta d,UcGrouMast m WHERE m.GrouID=d.GrouID AND MembInde=1 ORDER BY m.GrouID";
                 sqlCommand = new OleDbCommand(sqlQuery, sqlConnection);
@@ -2275,10 +2275,10 @@ namespace CustomerDataUpdation
             FillGridView();
         }
 
-        private void ultrFilterGroupCode_DataChanged(object sender, EventArgs e)
+        private void ultraFilterGroupCode_DataChanged(object sender, EventArgs e)
         {
             dtGroupDetails = new DataTable();
-            DataView view = ultrFilterGroupCode.SelectedGridView;
+            DataView view = ultraFilterGroupCode.SelectedGridView;
             if (view != null)
             {
                 dtGroupDetails = view.ToTable();

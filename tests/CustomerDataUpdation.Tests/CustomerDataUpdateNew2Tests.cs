@@ -113,7 +113,7 @@ namespace CustomerDataUpdation.Tests
                     Screen2 screen = new Screen2();
                     screen.Start();
                     screen.Choose("cmbUpdateFields", "Relation");
-                    Button filter = Private.Get<Button>(screen, "ultrFilterGroupCode");
+                    Button filter = Private.Get<Button>(screen, "ultraFilterGroupCode");
                     ui.OnDialog = Ui.TickFilterRows("LookUpDescription", "G002");
                     filter.PerformClick();
                     Assert.Equal(1, screen.Grid.Rows.Count);

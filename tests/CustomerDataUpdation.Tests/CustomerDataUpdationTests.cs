@@ -39,8 +39,8 @@ namespace CustomerDataUpdation.Tests
                     screen.Start();
                     Assert.Equal(3, screen.Grid.Rows.Count);
                     ui.OnDialog = Ui.TickFilterRows("LookUpCode", "G002");
-                    Private.Get<Button>(screen, "ultrFilterGroupCode").PerformClick();
-                    Assert.Equal("G002", Private.Get<Button>(screen, "ultrFilterGroupCode").Text);
+                    Private.Get<Button>(screen, "ultraFilterGroupCode").PerformClick();
+                    Assert.Equal("G002", Private.Get<Button>(screen, "ultraFilterGroupCode").Text);
                     foreach (string mode in new[] { "rdbtnArea", "rdbtnRelation", "rdbtnReligion", "rdbtnOther" })
                     {
                         screen.Check(mode);
