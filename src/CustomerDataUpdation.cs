@@ -304,12 +304,12 @@ namespace CustomerDataUpdation
         {
             string sqlQuery = string.Empty;
             string spName = string.Empty;
-            string cmbAddress = string.Empty;
-            string cmbCountry = string.Empty;
+            string city = string.Empty;
+            string pincode = string.Empty;
             DateTime DOBRecord, DOBActual;
             DOBRecord = DateTime.MinValue;
             DOBActual = DateTime.MinValue;
-            int RelaID = 0, MembID = 0, GroupID = 0, CounID = 0, SubAreaID = 0, StatID = 0, AreaID = 0, LangID = 0, ReliID = 0, failedCount = 0,
+            int RelaID = 0, MembID = 0, GroupID = 0, CounID = 0, SubAreaID = 0, StatID = 0, AreaID = 0, LangID = 0, ReliID = 0, updatedCount = 0,
                 ResiAddrID = 0, OffiAddrID = 0, SendSMSOnPers = 0, SendSMSOnBusi = 0, IsDead = 0;
             int count = 0;
             OleDbCommand sqlCommand = null;
@@ -333,29 +333,29 @@ namespace CustomerDataUpdation
                 
                 if (rdbtnArea.Checked == true)
                 {
-                    string value = null;
+                    string areaName = null;
                     // The combo boxes belong to the UI thread. They are read through Invoke so the
                     // selected names can be used here.
                     if (cmbArea.InvokeRequired)
                     {
                         cmbArea.Invoke(new MethodInvoker(delegate
                         {
-                            value = cmbArea.SelectedItem.ToString();
+                            areaName = cmbArea.SelectedItem.ToString();
                         }));
                     }
-                    string value1 = null;
+                    string subAreaName = null;
                     if (cmbSubArea.InvokeRequired)
                     {
                         cmbSubArea.Invoke(new MethodInvoker(delegate
                         {
-                            value1 = cmbSubArea.SelectedItem.ToString();
+                            subAreaName = cmbSubArea.SelectedItem.ToString();
                         }));
                     }
                     // The sub-area combo's placeholder is the lowercase "-select-", which is added
                     // in cmbArea_SelectedIndexChanged. The Area combo uses "-Select-".
-                    if (value != "-select-")
+                    if (areaName != "-select-")
                     {
-                        if (value1 != "-select-")
+                        if (subAreaName != "-select-")
                         {
                             if (!chkOffice.Checked && !chkResidence.Checked)
                             {
@@ -372,7 +372,7 @@ namespace CustomerDataUpdation
                             }
                             sqlQuery = "SELECT AreaID FROM UCAreaMast WHERE AreaName=?";
                             sqlCommand = new OleDbCommand(sqlQuery, sqlConnection);
-                            sqlCommand.Parameters.AddWithValue("@AreaName", value);
+                            sqlCommand.Parameters.AddWithValue("@AreaName", areaName);
                             reader = sqlCommand.ExecuteReader();
                             sqlCommand.Dispose();
                             reader.Read();
@@ -386,7 +386,7 @@ namespace CustomerDataUpdation
                             // are only unique within an area, so the lookup is narrowed by AreaID.
                             sqlQuery = "SELECT SubAreaID FROM UCSubAreaMast WHERE SubAreaName=? AND AreaID=" + AreaID.ToString();
                             sqlCommand = new OleDbCommand(sqlQuery, sqlConnection);
-                            sqlCommand.Parameters.AddWithValue("@SubAreaName", value1);
+                            sqlCommand.Parameters.AddWithValue("@SubAreaName", subAreaName);
                             reader = sqlCommand.ExecuteReader();
                             sqlCommand.Dispose();
                             reader.Read();
@@ -470,27 +470,25 @@ namespace CustomerDataUpdation
                                         // so it is mapped back to an empty string before saving.
                                         if (lblCity.Text == "Not Available")
                                         {
-                                            cmbAddress = string.Empty;
+                                            city = string.Empty;
                                         }
                                         else
                                         {
-                                            cmbAddress = lblCity.Text;
+                                            city = lblCity.Text;
                                         }
                                         if (lblPincode.Text == "Not Available")
                                         {
-                                            cmbCountry = string.Empty;
+                                            pincode = string.Empty;
                                         }
                                         else
                                         {
-                                            // The variable named cmbCountry carries the pincode
-                                            // text; it goes to @PinCode below.
-                                            cmbCountry = lblPincode.Text; ;
+                                            pincode = lblPincode.Text;
                                         }
                                         sqlCommand.CommandText = "SpUpdateUcAddrMast";
-                                        sqlCommand.Parameters.Add("@City", OleDbType.VarChar, 25).Value = cmbAddress;
+                                        sqlCommand.Parameters.Add("@City", OleDbType.VarChar, 25).Value = city;
                                         sqlCommand.Parameters.Add("@StatID", OleDbType.Integer).Value = StatID;
                                         sqlCommand.Parameters.Add("@CounID", OleDbType.Integer).Value = CounID;
-                                        sqlCommand.Parameters.Add("@PinCode", OleDbType.VarChar, 10).Value = cmbCountry;
+                                        sqlCommand.Parameters.Add("@PinCode", OleDbType.VarChar, 10).Value = pincode;
                                         sqlCommand.Parameters.Add("@SubAreaID", OleDbType.Integer).Value = SubAreaID;
                                         sqlCommand.Parameters.Add("@ResiAddrID", OleDbType.Integer).Value = ResiAddrID;
                                         sqlCommand.Parameters.Add("@OffiAddrID", OleDbType.Integer).Value = OffiAddrID;
@@ -504,9 +502,8 @@ namespace CustomerDataUpdation
                                     }
                                     sqlCommand.ExecuteNonQuery();
                                     sqlCommand.Dispose();
-                                    // failedCount counts rows written; it is not read after the
-                                    // loop.
-                                    failedCount++;
+                                    // updatedCount is not read after the loop.
+                                    updatedCount++;
                                 }
                                 else { break; }
                                 count++;
@@ -559,7 +556,7 @@ namespace CustomerDataUpdation
                             sqlCommand.Parameters.Add("@MembID", OleDbType.Integer).Value = MembID;
                             sqlCommand.ExecuteNonQuery();
                             sqlCommand.Dispose();
-                            failedCount++;
+                            updatedCount++;
                         }
                         else { break; }
                         count++;
@@ -605,7 +602,7 @@ namespace CustomerDataUpdation
                             sqlCommand.ExecuteNonQuery();
                             sqlCommand.Dispose();
 
-                            failedCount++;
+                            updatedCount++;
                         }
                         else { break; }
                         count++;
@@ -706,7 +703,7 @@ namespace CustomerDataUpdation
                             sqlCommand.ExecuteNonQuery();
                             sqlCommand.Dispose();
 
-                            failedCount++;
+                            updatedCount++;
                         }
                         else { break; }
                         count++;
