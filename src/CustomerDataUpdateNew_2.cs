@@ -85,7 +85,7 @@ namespace CustomerDataUpdation
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -1149,11 +1149,7 @@ namespace CustomerDataUpdation
                     {
                         foreach (DataGridViewRow dgr in dgMainGrid.Rows)
                         {
-                            bool flag1 = Convert.ToBoolean(dgr.Cells["ChkSelect"].Value);
-                            if (flag1)
-                            {
-                            }
-                            else
+                            if (!Convert.ToBoolean(dgr.Cells["ChkSelect"].Value))
                             {
                                 flag = false;
                                 break;
@@ -1195,7 +1191,7 @@ namespace CustomerDataUpdation
                         if (e.Control is TextBox)
                         {
 
-                            ((System.Windows.Forms.TextBox)(e.Control)).CharacterCasing = CharacterCasing.Upper;
+                            ((TextBox)e.Control).CharacterCasing = CharacterCasing.Upper;
 
                         }
                     }
@@ -1314,11 +1310,9 @@ namespace CustomerDataUpdation
 
         private void ultraFilterGroupCode_DataChanged(object sender, EventArgs e)
         {
-            dtDetails = new DataTable();
-            DataView dv = this.ultraFilterGroupCode.SelectedGridView;
             // SelectedGridView is copied so that dtDetails holds the chosen codes independently of
             // the control. Its LookUpDescription column is what FillGridView reads.
-            dtDetails = dv.ToTable();
+            dtDetails = this.ultraFilterGroupCode.SelectedGridView.ToTable();
             if (dtDetails.Rows.Count == 0)
             {
                 // No selection is recorded so that FillGridView can show an empty grid rather than

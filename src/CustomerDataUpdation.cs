@@ -222,11 +222,9 @@ namespace CustomerDataUpdation
                 if (dtCus.Rows.Count != 0)
                 {
                     CustPopup ObjPopup = new CustPopup(dtCus);
-                    int TotRaw = ObjPopup.TotalNumberofRaw();
-                    if (TotRaw > 0)
+                    if (ObjPopup.TotalNumberofRaw() > 0)
                     {
-                        DialogResult Extradata = ObjPopup.ShowDialog();
-                        if (Extradata == DialogResult.OK)
+                        if (ObjPopup.ShowDialog() == DialogResult.OK)
                         {
                             checkDupPanOrAadhar = true;
                         }
@@ -1139,7 +1137,7 @@ namespace CustomerDataUpdation
                 // The select column is inserted at index 0. dgMainGrid_CellPainting places the
                 // header checkbox by looking for column index 0.
                 dgMainGrid.Columns.Insert(0, chk);
-                AddHeaderCheckBox(chk.Name.ToString());
+                AddHeaderCheckBox(chk.Name);
                 dgMainGrid.Columns[@"ChkSelect"].Frozen = true;
                 dgMainGrid.Columns[@"ChkSelect"].SortMode = DataGridViewColumnSortMode.Automatic;
 
@@ -1395,7 +1393,7 @@ namespace CustomerDataUpdation
                 // recomputed from the cells instead.
                 TotalCheckedChkSelect = HCheckBox.Checked ? TotalChkSelect : 0;
                 IsHeaderChkSelectClicked = false;
-                count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<DataGridViewRow>(dgMainGrid.Rows), r => System.Convert.ToBoolean(r.Cells["ChkSelect"].Value)));
+                count = dgMainGrid.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells["ChkSelect"].Value));
                 lblRowCount.Text = string.Format("Selected Rows: {0}/{1}", count, dgMainGrid.Rows.Count);
             }
             catch (Exception ex)
@@ -2255,7 +2253,6 @@ namespace CustomerDataUpdation
 
         private void GetSubAreaSelectedRecords()
         {
-            dtSubAreaDetails = new DataTable();
             // dtSubAreaDetails becomes the filter's full data source, not just the ticked rows.
             // GetGridData then filters on every sub-area under the chosen areas.
             dtSubAreaDetails = ultraFilterSubArea.FilterDataSource;            
@@ -2546,8 +2543,7 @@ namespace CustomerDataUpdation
         {
             try
             {
-                int count = 0;
-                count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<DataGridViewRow>(dgMainGrid.Rows), r => System.Convert.ToBoolean(r.Cells["ChkSelect"].Value)));
+                int count = dgMainGrid.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells["ChkSelect"].Value));
                 lblRowCount.Text = string.Format("Selected Rows: {0}/{1}", count, dgMainGrid.Rows.Count);
             }
             catch (Exception ex)
@@ -2999,8 +2995,7 @@ namespace CustomerDataUpdation
         private void ResetHeaderChkSelectLocation(int ColumnIndex, int RowIndex)
         {
             Rectangle oRectangle = dgMainGrid.GetCellDisplayRectangle(ColumnIndex, RowIndex, true);
-            Point oPoint;
-            oPoint = new Point();
+            Point oPoint = new Point();
             oPoint.X = oRectangle.Location.X + (oRectangle.Width - HeaderChkSelect.Width) / 2 + 1;
             oPoint.Y = oRectangle.Location.Y + (oRectangle.Height - HeaderChkSelect.Height) / 2 + 1;
             HeaderChkSelect.Location = oPoint;
@@ -3009,8 +3004,7 @@ namespace CustomerDataUpdation
         private void ResetHeaderChkSMSBusiLocation(int ColumnIndex, int RowIndex)
         {
             Rectangle oRectangle = dgMainGrid.GetCellDisplayRectangle(ColumnIndex, RowIndex, true);
-            Point oPoint;
-            oPoint = new Point();
+            Point oPoint = new Point();
             oPoint.X = oRectangle.Location.X + (oRectangle.Width - HeaderChkSMSBusi.Width) / 2 + 1;
             // The SMS header boxes sit 7 pixels below centre, below the "Use For SMS" caption.
             // That caption's trailing newline adds a second header line.
@@ -3021,8 +3015,7 @@ namespace CustomerDataUpdation
         private void ResetHeaderChkSMSPerLocation(int ColumnIndex, int RowIndex)
         {
             Rectangle oRectangle = dgMainGrid.GetCellDisplayRectangle(ColumnIndex, RowIndex, true);
-            Point oPoint;
-            oPoint = new Point();
+            Point oPoint = new Point();
             oPoint.X = oRectangle.Location.X + (oRectangle.Width - HeaderChkSMSPer.Width) / 2 + 1;
             oPoint.Y = oRectangle.Location.Y + (oRectangle.Height - HeaderChkSMSPer.Height) / 2 + 7;
             HeaderChkSMSPer.Location = oPoint;

@@ -198,7 +198,7 @@ namespace CustomerDataUpdation
                 csDecrypt.Write(strValueCode, 0, strValueCode.Length);
                 csDecrypt.FlushFinalBlock();
 
-                strDecrypted = encUTF8.GetString(msEncrypt.ToArray()); ;
+                strDecrypted = encUTF8.GetString(msEncrypt.ToArray());
 
                 return strDecrypted;
             }
