@@ -1183,10 +1183,8 @@ namespace CustomerDataUpdation
             {
                 if (cmbUpdateFields.SelectedItem.ToString() == "Other")
                 {
-                    // Column index 8 is the ninth column in the grid's collection order. In the
-                    // Other query that is PAN, which is forced to upper case while editing. Adding
-                    // or reordering selected columns shifts it.
-                    if (dgMainGrid.CurrentCell.ColumnIndex == 8)
+                    // PAN is forced to upper case while editing.
+                    if (dgMainGrid.Columns[dgMainGrid.CurrentCell.ColumnIndex].Name == "PAN")
                     {
                         if (e.Control is TextBox)
                         {

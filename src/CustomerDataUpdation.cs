@@ -2623,8 +2623,8 @@ namespace CustomerDataUpdation
                 {
                     if (!Char.IsDigit(e.KeyChar))
                     {
-                        // Character 8 is backspace, which must pass so that digits can be deleted.
-                        if (e.KeyChar == 8)
+                        // Backspace must pass so that digits can be deleted.
+                        if (e.KeyChar == (char)Keys.Back)
                         {
                             e.Handled = false;
                         }
