@@ -29,7 +29,7 @@ namespace CustomerDataUpdation
         }
 
         /// <summary>The number of rows the popup lists.</summary>
-        public int TotalNumberofRaw()
+        public int TotalNumberOfRows()
         {
             return dtDuplicates.Rows.Count;
         }

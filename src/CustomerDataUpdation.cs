@@ -222,7 +222,7 @@ namespace CustomerDataUpdation
                 if (dtCus.Rows.Count != 0)
                 {
                     CustPopup ObjPopup = new CustPopup(dtCus);
-                    if (ObjPopup.TotalNumberofRaw() > 0)
+                    if (ObjPopup.TotalNumberOfRows() > 0)
                     {
                         if (ObjPopup.ShowDialog() == DialogResult.OK)
                         {
